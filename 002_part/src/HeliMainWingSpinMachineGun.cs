@@ -21,7 +21,7 @@ public class HeliMainWingSpinMachineGun : MonoBehaviour
         // second.
         backFan.transform.Rotate(wingsSpeed * Time.deltaTime,0,0);
         topfan.transform.Rotate(0,0,wingsSpeed * Time.deltaTime);
-        if(HeliInsantiateScript.isRotateTowardsPlayer){
+        if(HeliInstantiate.isRotateTowardsPlayer){
             // A new blink starts on every frame of this branch, so several overlap; one ending can
             // hide the flash until the next frame shows it again.
             StartCoroutine(blink());
@@ -33,7 +33,7 @@ public class HeliMainWingSpinMachineGun : MonoBehaviour
             }
         else
         health.SetActive(false);
-        if(HeliInsantiateScript.isRotateTowardsPlayer == false){
+        if(HeliInstantiate.isRotateTowardsPlayer == false){
             transform.Find("Gun/muzzleFlash").gameObject.SetActive(false);
             transform.Find("Gun/HeliGunSound").gameObject.SetActive(false);
         }

@@ -1,0 +1,6 @@
+using UnityEngine;
+
+public class EnemyBulletCollision : MonoBehaviour {
+
+	public static bool isPlayerDestroyed = false;
+}
