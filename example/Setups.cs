@@ -14,6 +14,14 @@ public static class Setups
 		switch (name)
 		{
 			case "splash": Splash(); break;
+			case "startmenu": StartMenu(); break;
+			case "menu": Menu(); break;
+			case "intro1": Make("LoadGameLevels").AddComponent<LoadGameLevels>().mySkin = Skin(11); break;
+			case "intro2": Make("Loadmenu12").AddComponent<Loadmenu12>().mySkin = Skin(11); break;
+			case "intro3": Make("Loadmenu13").AddComponent<Loadmenu13>().mySkin = Skin(11); break;
+			case "intro4": Make("Loadmenu14").AddComponent<Loadmenu14>().mySkin = Skin(11); break;
+			case "intro5": Make("Loadmenu15").AddComponent<Loadmenu15>().mySkin = Skin(11); break;
+			case "settings": Settings(); break;
 			default: throw new ArgumentException("unknown setup: " + name);
 		}
 	}
@@ -30,9 +38,56 @@ public static class Setups
 		return new Texture2D { name = name };
 	}
 
+	static AudioClip Clip(string name)
+	{
+		return new AudioClip { name = name };
+	}
+
+	static GUISkin Skin(int styles)
+	{
+		return new GUISkin { name = "skin", customStyles = Enumerable.Range(0, styles).Select(i => new GUIStyle()).ToArray() };
+	}
+
 	static void Splash()
 	{
 		Application.loadedLevel = 0;
 		Make("SplashScreen").AddComponent<SplashScreen>().splashTexture = Tex("splash");
+	}
+
+	// Scene 0: the start menu, with the ads manager and its loading screen.
+	static void StartMenu()
+	{
+		Application.loadedLevel = 0;
+		GameObject menu = Make("Menu");
+		menu.AddComponent<Rigidbody>();
+		menu.AddComponent<AudioSource>();
+		Menuesd menuesd = menu.AddComponent<Menuesd>();
+		menuesd.mySkin = Skin(11);
+		menuesd.buttonClick = Clip("buttonClick");
+		menuesd.texQuit = Tex("texQuit");
+		menuesd.BG = Tex("BG");
+		menuesd.closebuttondialog = Tex("closebuttondialog");
+		menuesd.download = Tex("download");
+		menuesd.title = Tex("title");
+		menuesd.levelCleared = Tex("levelCleared");
+		menuesd.soundPop = Tex("soundPop");
+		Make("AdsManager").AddComponent<AdsManager>().LoadingScreen = Make("LoadingScreen");
+	}
+
+	// Scene 1: the main menu.
+	static void Menu()
+	{
+		Application.loadedLevel = 1;
+		GameObject menu = Make("MainMenu");
+		MainMenuUI ui = menu.AddComponent<MainMenuUI>();
+		ui.mySkin = Skin(11);
+		ui.musicOff = Make("musicOff");
+	}
+
+	static void Settings()
+	{
+		GameObject settings = Make("SoundSettings");
+		settings.AddComponent<AudioSource>();
+		settings.AddComponent<SoundChanger>().buttonClick = Clip("buttonClick");
 	}
 }

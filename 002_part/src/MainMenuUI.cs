@@ -116,7 +116,7 @@ public class MainMenuUI : MonoBehaviour
 		arrowButtonX = 0;
 		arrowButtonY = helpImageY + helpImageHeight/2 - arrowButtonHeight/2;
 		
-		// This runs whatever "Sound Status" holds, so isSoundOff follows the preference only after
+		// This runs whatever "SoundOn" holds, so isSoundOff follows the preference only after
 		// a sound button is clicked.
 		isSoundOff=true;
 	}
@@ -149,12 +149,12 @@ void OnGUI()
 					(float)mainDialogWidth,(float) mainDialogheight), mainMenuBtnBG);
 			// A missing key or any value other than "True" takes the else branch. Each button
 			// shows the state that a click switches to.
-			string toy=PlayerPrefs.GetString("Music On");
+			string toy=PlayerPrefs.GetString("MusicOn");
 			if(toy=="True")
 			{
 				if(GUI.Button(new Rect(Screen.width *0.82f,Screen.height*0.32f,Screen.width *0.07f,Screen.height*0.19f),musicOffText,mySkin.customStyles[0]))
 				{
-					PlayerPrefs.SetString("Music On","False");
+					PlayerPrefs.SetString("MusicOn","False");
 					musicOff.SetActive(true);
 				}
 			}
@@ -162,17 +162,17 @@ void OnGUI()
 			{
 				if(GUI.Button(new Rect(Screen.width *0.82f,Screen.height*0.32f,Screen.width *0.07f,Screen.height*0.19f),musicOnText,mySkin.customStyles[0]))
 				{
-					PlayerPrefs.SetString("Music On","True");
+					PlayerPrefs.SetString("MusicOn","True");
 					musicOff.SetActive(false);
 				}
 			}
 			
-			 toy=PlayerPrefs.GetString("Sound Status");
+			 toy=PlayerPrefs.GetString("SoundOn");
 			if(toy=="True")
 			{
 				if(GUI.Button(new Rect(Screen.width *0.82f,Screen.height*0.54f,Screen.width *0.07f,Screen.height*0.19f),soundFxOffText,mySkin.customStyles[0]))
 				{
-					PlayerPrefs.SetString("Sound Status","False");
+					PlayerPrefs.SetString("SoundOn","False");
 					isSoundOff=false;
 				}
 			}
@@ -180,7 +180,7 @@ void OnGUI()
 			{
 				if(GUI.Button(new Rect(Screen.width *0.82f,Screen.height*0.54f,Screen.width *0.07f,Screen.height*0.19f),soundFxOnText,mySkin.customStyles[0]))
 				{
-					PlayerPrefs.SetString("Sound Status","True");
+					PlayerPrefs.SetString("SoundOn","True");
 					isSoundOff=true;
 				}
 			}

@@ -103,6 +103,14 @@ namespace UnityEngine
 			GUI.draws.Clear();
 			foreach (MonoBehaviour b in behaviours)
 				if (Runs(b)) Call(b, "OnGUI");
+			if (GUI.released)
+			{
+				// After the release event, OnGUI runs again to repaint, as in Unity.
+				GUI.released = false;
+				GUI.draws.Clear();
+				foreach (MonoBehaviour b in behaviours)
+					if (Runs(b)) Call(b, "OnGUI");
+			}
 			if (levelToLoad.HasValue)
 			{
 				Clear();
@@ -117,17 +125,30 @@ namespace UnityEngine
 			for (int n = (int)Math.Round(seconds / Time.deltaTime); n > 0; n--) Frame();
 		}
 
-		// A touch at GUI pixel (x, y), origin top-left: a press frame (GetMouseButton(0), anyKeyDown),
-		// then a release frame, on which the GUI.Button pressed there returns true, as IMGUI's does.
+		// A touch at GUI pixel (x, y), origin top-left: a press frame, then a release frame, on which
+		// the GUI.Button pressed there returns true, as IMGUI's does.
 		public static void Click(float x, float y)
+		{
+			Press(x, y);
+			Release();
+		}
+
+		// The touch goes down for this frame (anyKeyDown) and is held (GetMouseButton(0)) until
+		// Release. The first GUI.Button under it takes the press.
+		public static void Press(float x, float y)
 		{
 			Input.mousePosition = new Vector3(x, Screen.height - y, 0);
 			Input.mouseHeld = true;
+			Input.mouseDown = true;
 			Frame();
+			Input.mouseDown = false;
+		}
+
+		public static void Release()
+		{
 			Input.mouseHeld = false;
 			GUI.released = true;
 			Frame();
-			GUI.released = false;
 			GUI.pressed = null;
 		}
 

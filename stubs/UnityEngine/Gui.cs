@@ -51,7 +51,7 @@ namespace UnityEngine
 		static bool Clicked(Rect position)
 		{
 			if (!position.Contains(new Vector3(Input.mousePosition.x, Screen.height - Input.mousePosition.y, 0))) return false;
-			if (Input.mouseHeld && pressed == null) pressed = position;
+			if (Input.mouseDown && pressed == null) pressed = position;
 			if (!released || !position.Equals(pressed)) return false;
 			pressed = null;
 			return true;
@@ -79,11 +79,11 @@ namespace UnityEngine
 	public static class Input
 	{
 		internal static readonly HashSet<KeyCode> keys = new HashSet<KeyCode>();
-		internal static bool mouseHeld;
+		internal static bool mouseHeld, mouseDown;
 
 		public static Vector3 mousePosition { get; internal set; }
 
-		public static bool anyKeyDown { get { return mouseHeld || keys.Count > 0; } }
+		public static bool anyKeyDown { get { return mouseDown || keys.Count > 0; } }
 
 		public static bool GetKeyDown(KeyCode key)
 		{
@@ -98,7 +98,7 @@ namespace UnityEngine
 		internal static void Clear()
 		{
 			keys.Clear();
-			mouseHeld = false;
+			mouseHeld = mouseDown = false;
 			mousePosition = Vector3.zero;
 			GUI.pressed = null;
 			GUI.released = false;
