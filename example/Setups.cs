@@ -22,6 +22,7 @@ public static class Setups
 			case "intro4": Make("Loadmenu14").AddComponent<Loadmenu14>().mySkin = Skin(11); break;
 			case "intro5": Make("Loadmenu15").AddComponent<Loadmenu15>().mySkin = Skin(11); break;
 			case "settings": Settings(); break;
+			case "mission": Mission(); break;
 			default: throw new ArgumentException("unknown setup: " + name);
 		}
 	}
@@ -89,5 +90,32 @@ public static class Setups
 		GameObject settings = Make("SoundSettings");
 		settings.AddComponent<AudioSource>();
 		settings.AddComponent<SoundChanger>().buttonClick = Clip("buttonClick");
+	}
+
+	// Scene 1: the tank mission.
+	static void Mission()
+	{
+		Application.loadedLevel = 1;
+		Make("GameController").AddComponent<GameControllerScript>().guiSkin = Skin(11);
+		CameraStatus status = Make("CameraStatus").AddComponent<CameraStatus>();
+		status.isCubeActive = Make("Cube");
+		status.isCubeActive.SetActive(false);
+		status.enemy1 = Make("Enemy1");
+		status.enemy2 = Make("Enemy2");
+		status.enemy3 = Make("Enemy3");
+		status.enemy4 = Make("Enemy4");
+		status.enemy5 = Make("Enemy5");
+		status.enemy6 = Make("Enemy6");
+		status.mainCamra = Make("mainCamera");
+		status.gunViewCamra = Make("gunViewCamera");
+		status.gun = Make("Gun");
+		Make("Player").AddComponent<FPSInputController>();
+		GameObject marines = Make("MarineTroopFireSquat");
+		marines.AddComponent<ActivationMarineTroopFireSquat>().PatrolBehaviorVar = marines.AddComponent<PatrolBehavior>();
+		GameObject walkers = Make("WalkingSquat1");
+		walkers.AddComponent<ActivationWalkingsquat1>().PatrolBehaviorVar = walkers.AddComponent<PatrolBehavior>();
+		GameObject soldier = Make("Soldier");
+		soldier.AddComponent<Animation>().AddClip(new AnimationClip { name = "celebration2" }, "celebration2");
+		soldier.AddComponent<animationcontrol>();
 	}
 }
