@@ -23,6 +23,7 @@ public static class Setups
 			case "intro5": Make("Loadmenu15").AddComponent<Loadmenu15>().mySkin = Skin(11); break;
 			case "settings": Settings(); break;
 			case "mission": Mission(); break;
+			case "helicopters": Helicopters(); break;
 			default: throw new ArgumentException("unknown setup: " + name);
 		}
 	}
@@ -117,5 +118,59 @@ public static class Setups
 		GameObject soldier = Make("Soldier");
 		soldier.AddComponent<Animation>().AddClip(new AnimationClip { name = "celebration2" }, "celebration2");
 		soldier.AddComponent<animationcontrol>();
+	}
+
+	// Four waves of inactive helicopters, ten spawn points round the player (who holds the main
+	// camera), and the gun and rotors on wave 1's helicopter.
+	static void Helicopters()
+	{
+		GameObject player = Make("Player");
+		player.tag = "MainCamera";
+		player.AddComponent<Camera>();
+		HeliInstantiate waves = Make("HeliInstantiate").AddComponent<HeliInstantiate>();
+		waves.mySkin = Skin(3);
+		waves.Player = player;
+		waves.heliGunPos = Make("heliGunPos");
+		waves.HeliSpawn = Enumerable.Range(0, 10).Select(i => Place(Make("HeliSpawn" + i), i * 36, 60, 30)).ToArray();
+		waves.wayPoint1 = Wave(1, 1);
+		waves.wayPoint2 = Wave(2, 4);
+		waves.wayPoint3 = Wave(3, 8);
+		waves.wayPoint4 = Wave(4, 11);
+		waves.wayPoint5 = new GameObject[0];
+		GameObject heli = waves.wayPoint1[0];
+		HeliMainWingSpinMachineGun gun = heli.AddComponent<HeliMainWingSpinMachineGun>();
+		gun.backFan = Make("backFan", heli.transform);
+		gun.topfan = Make("topFan", heli.transform);
+		gun.health = Make("health", heli.transform);
+		Transform gunMount = Make("Gun", heli.transform).transform;
+		Make("muzzleFlash", gunMount).SetActive(false);
+		Make("HeliGunSound", gunMount).SetActive(false);
+		heli.AddComponent<HeliBackWingSpin>().backFan = Make("tailFan", heli.transform);
+	}
+
+	// Puts the object on a circle round the origin, at that bearing in degrees.
+	static GameObject Place(GameObject g, float bearing, float radius, float height)
+	{
+		double angle = bearing * Math.PI / 180;
+		g.transform.position = new Vector3((float)(radius * Math.Sin(angle)), height, (float)(radius * Math.Cos(angle)));
+		return g;
+	}
+
+	// Inactive helicopters, each with its sound, its "Fire1" child and its removal script watching
+	// an inactive status child.
+	static GameObject[] Wave(int wave, int count)
+	{
+		return Enumerable.Range(1, count).Select(i =>
+		{
+			GameObject heli = Place(Make("Wave" + wave + "Heli" + i), i * 30, 120, 40);
+			heli.AddComponent<AudioSource>();
+			Make("Fire1", heli.transform).SetActive(false);
+			HeliDisactives removal = heli.AddComponent<HeliDisactives>();
+			removal.Apachi = heli;
+			removal.helistatus = Make("status", heli.transform);
+			removal.helistatus.SetActive(false);
+			heli.SetActive(false);
+			return heli;
+		}).ToArray();
 	}
 }
