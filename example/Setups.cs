@@ -24,6 +24,7 @@ public static class Setups
 			case "settings": Settings(); break;
 			case "mission": Mission(); break;
 			case "helicopters": Helicopters(); break;
+			case "zombies": Zombies(); break;
 			default: throw new ArgumentException("unknown setup: " + name);
 		}
 	}
@@ -172,5 +173,46 @@ public static class Setups
 			heli.SetActive(false);
 			return heli;
 		}).ToArray();
+	}
+
+	// PlayerMobile with the main camera, and a zombie of each kind 20 units away.
+	static void Zombies()
+	{
+		GameObject player = Make("PlayerMobile");
+		GameObject camera = Make("Main Camera", player.transform);
+		camera.tag = "MainCamera";
+		camera.AddComponent<Camera>();
+		camera.AddComponent<CapsuleCollider>();
+		Zombie<ZombiesAI_laying>("LayingZombie", 20, player.transform);
+		Zombie<ZombiesAI_squad>("SquadZombie", -20, player.transform);
+	}
+
+	static void Zombie<T>(string name, float z, Transform player) where T : Component
+	{
+		GameObject zombie = Make(name);
+		zombie.transform.position = new Vector3(0, 0, z);
+		zombie.AddComponent<Rigidbody>();
+		zombie.AddComponent<CapsuleCollider>();
+		zombie.AddComponent<AudioSource>();
+		Animation animation = zombie.AddComponent<Animation>();
+		dynamic ai = zombie.AddComponent<T>();
+		ai.moveAnim = Clip(animation, "move");
+		ai.attackAnim = Clip(animation, "attack");
+		ai.idleAnim = Clip(animation, "idle");
+		ai.zombieFootStep = Clip("zombieFootStep");
+		ai.zombieAttack1 = Clip("zombieAttack1");
+		ai.zombieAttack2 = Clip("zombieAttack2");
+		ai.playerHit1 = Clip("playerHit1");
+		ai.playerHit2 = Clip("playerHit2");
+		ai.model = zombie.transform;
+		ai.zombieForDist = zombie.transform;
+		ai.playerForDist = player;
+	}
+
+	static AnimationClip Clip(Animation animation, string name)
+	{
+		AnimationClip clip = new AnimationClip { name = name };
+		animation.AddClip(clip, name);
+		return clip;
 	}
 }
