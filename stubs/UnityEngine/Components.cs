@@ -111,11 +111,7 @@ namespace UnityEngine
 	{
 		public RigidbodyConstraints constraints { get; set; }
 
-		public Vector3 position
-		{
-			get { return transform.position; }
-			set { transform.position = value; }
-		}
+		public Vector3 position { get { return transform.position; } }
 
 		public void MovePosition(Vector3 position)
 		{

@@ -100,16 +100,13 @@ namespace UnityEngine
 			}
 			foreach (Routine r in routines.ToList())
 				if (r.frame < frameCount && r.resumeAt <= Time.time && r.owner.gameObject.activeInHierarchy) Step(r);
-			GUI.draws.Clear();
-			foreach (MonoBehaviour b in behaviours)
-				if (Runs(b)) Call(b, "OnGUI");
-			if (GUI.released)
+			// On a release frame OnGUI runs twice, for the release event and then to repaint, as in Unity.
+			for (int pass = GUI.released ? 2 : 1; pass > 0; pass--)
 			{
-				// After the release event, OnGUI runs again to repaint, as in Unity.
-				GUI.released = false;
 				GUI.draws.Clear();
 				foreach (MonoBehaviour b in behaviours)
 					if (Runs(b)) Call(b, "OnGUI");
+				GUI.released = false;
 			}
 			if (levelToLoad.HasValue)
 			{
