@@ -87,7 +87,7 @@ namespace UnityEngine
 			List<MonoBehaviour> behaviours = scene.ToList().SelectMany(g => g.components.OfType<MonoBehaviour>()).ToList();
 			foreach (MonoBehaviour b in behaviours)
 			{
-				if (b.started || !b.enabled || !b.gameObject.activeInHierarchy) continue;
+				if (b.started || !Active(b)) continue;
 				b.started = true;
 				Call(b, "Start");
 			}
@@ -157,11 +157,15 @@ namespace UnityEngine
 			Input.keys.Clear();
 		}
 
-		// Started, enabled and on an object active in the hierarchy: one switched on during a frame
-		// starts on the next.
+		static bool Active(MonoBehaviour b)
+		{
+			return b.enabled && b.gameObject.activeInHierarchy;
+		}
+
+		// Started and active: one switched on during a frame starts on the next.
 		static bool Runs(MonoBehaviour b)
 		{
-			return b.started && b.enabled && b.gameObject.activeInHierarchy;
+			return b.started && Active(b);
 		}
 
 		// Calls a method without parameters by name, whatever its access; nothing if there is none.
