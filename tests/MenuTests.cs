@@ -47,8 +47,11 @@ public class MenuTests : GameTest
 		Assert.Equal("False", PlayerPrefs.GetString("MusicOn"));
 		Assert.True(musicOff.activeSelf);
 		Engine.Click(1094, 457);
+		Assert.Equal("True", PlayerPrefs.GetString("SoundOn"));
+		Assert.False(MainMenuUI.isSoundOff);
 		Engine.Click(1094, 457);
 		Assert.Equal("False", PlayerPrefs.GetString("SoundOn"));
+		Assert.True(MainMenuUI.isSoundOff);
 		Engine.Click(200, 298);
 		Assert.Single(Lines("OpenURL https://play.google.com/store/search?q=sampledeveloper"));
 		Engine.Click(646, 342);

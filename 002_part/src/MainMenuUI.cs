@@ -173,7 +173,7 @@ void OnGUI()
 				if(GUI.Button(new Rect(Screen.width *0.82f,Screen.height*0.54f,Screen.width *0.07f,Screen.height*0.19f),soundFxOffText,mySkin.customStyles[0]))
 				{
 					PlayerPrefs.SetString("SoundOn","False");
-					isSoundOff=false;
+					isSoundOff=true;
 				}
 			}
 			else
@@ -181,7 +181,7 @@ void OnGUI()
 				if(GUI.Button(new Rect(Screen.width *0.82f,Screen.height*0.54f,Screen.width *0.07f,Screen.height*0.19f),soundFxOnText,mySkin.customStyles[0]))
 				{
 					PlayerPrefs.SetString("SoundOn","True");
-					isSoundOff=true;
+					isSoundOff=false;
 				}
 			}
 			
