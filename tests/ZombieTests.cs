@@ -37,6 +37,11 @@ public class ZombieTests : GameTest
 		Assert.Equal((1, new Vector3(0, 1.03f, 0.14f), 0.42f, 2.04f), (sitting.direction, sitting.center, sitting.radius, sitting.height));
 		Assert.True(ZombiesAI_laying.isZombieHitPlayer && ZombiesAI_squad.isZombieHitPlayer);
 		Assert.Contains(log.ToString().Split('\n'), l => l.StartsWith("PlayOneShot zombieAttack"));
+		GameObject.Find("PlayerMobile").transform.position = new Vector3(20, 0, 0);
+		Engine.Frame();
+		Assert.True(laying.animation.IsPlaying("move") && squad.animation.IsPlaying("move"));
+		Assert.Equal((1, new Vector3(0, 1.39f, 0.14f), 0.52f, 3.05f), (lying.direction, lying.center, lying.radius, lying.height));
+		Assert.Equal((1, new Vector3(0, 1.55f, 0.14f), 0.52f, 3.05f), (sitting.direction, sitting.center, sitting.radius, sitting.height));
 	}
 
 	[Fact]

@@ -85,6 +85,7 @@ public class ZombiesAI_laying : MonoBehaviour {
 				if(!transform.animation.IsPlaying("hit1") && !transform.animation.IsPlaying("fallBack") && !transform.animation.IsPlaying("fallToFace"))
 				{			
 					model.animation.Stop(attackAnim.name);
+					VerticleCollider();
 					// Restores the speed that was zeroed while attacking; tempspeed keeps the
 					// value localSpeed had in Start.
 					localSpeed = tempspeed;
@@ -131,8 +132,8 @@ public class ZombiesAI_laying : MonoBehaviour {
 			}
 			else
 			{
-				// Both earlier branches together cover every distance, so this branch never runs
-				// and the upright collider is never restored by this method.
+				// Both earlier branches together cover every distance, so this branch never runs;
+				// the chase above restores the upright collider.
 				VerticleCollider();
 				//Zombie not attacking player
 				model.animation[attackAnim.name].layer = -1;

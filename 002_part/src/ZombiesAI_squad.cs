@@ -80,6 +80,7 @@ public class ZombiesAI_squad : MonoBehaviour {
 				{				
 					
 					model.animation.Stop(attackAnim.name);
+					StandingCollider();
 					localSpeed = tempspeed;
 					isZombieHitPlayer = false;
 						//Used for smooth rotation of zombie towards player
@@ -122,8 +123,8 @@ public class ZombiesAI_squad : MonoBehaviour {
 			}
 			else
 			{
-				// The two branches above cover every distance, so this branch is never reached and
-				// the standing collider is not restored here.
+				// The two branches above cover every distance, so this branch is never reached;
+				// the chase above restores the standing collider.
 				StandingCollider();
 				//Zombie not attacking player
 				model.animation[attackAnim.name].layer = -1;
