@@ -143,8 +143,8 @@ public class MissionTests : GameTest
 		Assert.True(CameraStatus.isScreenTouchr);
 		Assert.Equal(100, GamePlay.playerHealth);
 		Find<CameraStatus>().isCubeActive.SetActive(true);
-		Engine.Wait(0.2f);
-		Assert.Equal(90, GamePlay.playerHealth);
+		Engine.Wait(2);
+		Assert.Equal(98, GamePlay.playerHealth, 3);
 	}
 
 	[Fact]

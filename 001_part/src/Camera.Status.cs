@@ -49,9 +49,8 @@ public class CameraStatus : MonoBehaviour {
 	void Update () {
 		Invoke ("Active", 10);
 		if (isCubeActive.activeInHierarchy == true) {
-			// Drains one point per frame, not per second: at 60 frames per second that is 60
-			// points a second while the object is active.
-			GamePlay.playerHealth--;
+			// Drains one point a second while the object is active, whatever the frame rate.
+			GamePlay.playerHealth -= Time.deltaTime;
 		}
 		// Runs on every key press, not only the first, showing both cameras and hiding the radar.
 		if (Input.anyKeyDown) {

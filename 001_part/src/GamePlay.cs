@@ -2,5 +2,5 @@ using UnityEngine;
 
 public class GamePlay : MonoBehaviour {
 
-	public static int playerHealth = 100;
+	public static float playerHealth = 100;
 }
