@@ -130,7 +130,7 @@ public class MenuTests : GameTest
 	[InlineData("intro2", "Level-2", "LoadLevel 3", "LoadLevel 1")]
 	[InlineData("intro3", "Level-3", null, "LoadLevel 2")]
 	[InlineData("intro4", "Level-4", "LoadLevel 6", "LoadLevel 4")]
-	[InlineData("intro5", "Level-5", "LoadLevel 6", "LoadLevel 5")]
+	[InlineData("intro5", "Level-5", "LoadLevel 7", "LoadLevel 5")]
 	public void LevelIntroDrawsItsImageAndLoadsTwoSecondsAfterNextOrBack(string setup, string image, string next, string back)
 	{
 		Setups.Build(setup);

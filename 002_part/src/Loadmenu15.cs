@@ -74,13 +74,13 @@ public class Loadmenu15 : MonoBehaviour {
 	}
 	
 	/// <summary>
-	/// Next loads scene 6, the same scene Loadmenu14 loads.
+	/// Next loads scene 7, the scene after this one.
 	/// </summary>
 	public void LoadLevelsNext() {
 		
 		StartCoroutine(Load());
 		
-		Application.LoadLevel(6);
+		Application.LoadLevel(7);
 		
 		
 	}
