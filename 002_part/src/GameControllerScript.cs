@@ -305,9 +305,9 @@ public class GameControllerScript : MonoBehaviour {
             GUI.Label(new Rect(detailX + detailWidth, detailY + (detailHeight * 4), detailWidth, detailHeight), oilTankerDestroyedCount.ToString(), mySkin.customStyles[6]);
 
             GUI.Label(new Rect(earnedX - earnedWidth / 8, earnedY - earnedHeight / 2.5f, earnedWidth, earnedHeight), "XP Earned:", mySkin.customStyles[3]);
-            // Placed at 2.6 row heights, beside the middle of the tally rows, next to the "XP
-            // Earned:" label.
-            GUI.Label(new Rect(detailX + detailWidth, detailY + detailHeight * 2.6f, detailWidth / 1.2f, detailHeight), xpEarn.ToString(), mySkin.customStyles[7]);
+            // Placed right of the tally values, at 2.6 row heights, beside the middle of the tally
+            // rows, next to the "XP Earned:" label.
+            GUI.Label(new Rect(detailX + detailWidth * 2, detailY + detailHeight * 2.6f, detailWidth / 1.2f, detailHeight), xpEarn.ToString(), mySkin.customStyles[7]);
             if (GUI.Button(new Rect(Screen.width * 0.28f, Screen.height * 0.75f, Screen.width * 0.2f, Screen.height * 0.2f), meneTex, mySkin.customStyles[9]))
                 Application.LoadLevel(1);
             if (GUI.Button(new Rect(Screen.width * 0.51f, Screen.height * 0.75f, Screen.width * 0.2f, Screen.height * 0.2f), nextLevelTex, mySkin.customStyles[9]))
@@ -344,7 +344,7 @@ public class GameControllerScript : MonoBehaviour {
             GUI.Label(new Rect(detailX + detailWidth, detailY + (detailHeight * 4), detailWidth, detailHeight), oilTankerDestroyedCount.ToString(), mySkin.customStyles[6]);
 
             GUI.Label(new Rect(earnedX - earnedWidth / 8, earnedY - earnedHeight / 2.5f, earnedWidth, earnedHeight), "XP Earned:", mySkin.customStyles[3]);
-            GUI.Label(new Rect(detailX + detailWidth, detailY + detailHeight * 2.6f, detailWidth / 1.2f, detailHeight), xpEarn.ToString(), mySkin.customStyles[7]);
+            GUI.Label(new Rect(detailX + detailWidth * 2, detailY + detailHeight * 2.6f, detailWidth / 1.2f, detailHeight), xpEarn.ToString(), mySkin.customStyles[7]);
             if (GUI.Button(new Rect(Screen.width * 0.4f, Screen.height * 0.75f, Screen.width * 0.2f, Screen.height * 0.2f), meneTex, mySkin.customStyles[9]))
                 Application.LoadLevel(1);
         }
@@ -378,7 +378,7 @@ public class GameControllerScript : MonoBehaviour {
 			GUI.Label(new Rect((detailX+detailWidth),(detailY+(detailHeight*4)),detailWidth,detailHeight),oilTankerDestroyedCount.ToString(),mySkin.customStyles[6]);
 		
 			GUI.Label(new Rect(earnedX-(earnedWidth/8),earnedY-(earnedHeight/2.5f),earnedWidth,earnedHeight),"XP Earned:"	,mySkin.customStyles[3]);
-			GUI.Label(new Rect((detailX+detailWidth),(detailY+(detailHeight*2.6f)),detailWidth/1.2f,detailHeight),xpEarn.ToString(),mySkin.customStyles[7]);
+			GUI.Label(new Rect((detailX+(detailWidth*2)),(detailY+(detailHeight*2.6f)),detailWidth/1.2f,detailHeight),xpEarn.ToString(),mySkin.customStyles[7]);
     		if(GUI.Button(new Rect (Screen.width*0.28f,Screen.height*0.75f,Screen.width*0.2f,Screen.height*0.2f),meneTex,mySkin.customStyles[9]))
 			{
 				StartCoroutine(Load());
