@@ -1,8 +1,6 @@
 using System;
 using System.Collections;
 using System.Collections.Generic;
-using Boo.Lang;
-using Boo.Lang.Runtime;
 using UnityEngine;
 using Object = UnityEngine.Object;
 using Random = UnityEngine.Random;
@@ -163,7 +161,7 @@ public class HeliInstantiate : MonoBehaviour{
 		}
 		if (isNextBox) {
 			GUI.DrawTexture(new Rect(0, 0, Screen.width, Screen.height), texBG);
-			GUI.Label(new Rect((Screen.width * 0.38f), (Screen.height * 0.02f), (Screen.height * 0.583f), (Screen.height * 0.096f)), RuntimeServices.op_Addition("Wave ", way), mySkin.customStyles[2]);
+			GUI.Label(new Rect((Screen.width * 0.38f), (Screen.height * 0.02f), (Screen.height * 0.583f), (Screen.height * 0.096f)), "Wave " + way, mySkin.customStyles[2]);
 			GUI.Label(new Rect((Screen.width * 0.22f), (Screen.height * 0.15f), (Screen.height * 0.583f), (Screen.height * 0.096f)), "Press to Continue", mySkin.customStyles[2]);
 			// Clearing isNextBox makes Update start the next wave on the next frame. Reset must
 			// also run, or the new wave would inherit the old flags and never spawn.
