@@ -17,7 +17,7 @@ public class HeliBackWingSpin : MonoBehaviour
 	{
 		// Only the x angle scales with time: 1000 degrees per second at default speed, plus a
 		// fixed 180 on y and z every frame.
-		backFan.transform.Rotate(wingsSpeed * Time.deltaTime, (float)180, (float)180);
+		backFan.transform.Rotate(wingsSpeed * Time.deltaTime, 180, 180);
 	}
 
 	public virtual void Main()

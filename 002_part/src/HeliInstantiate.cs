@@ -222,7 +222,7 @@ public class HeliInstantiate : MonoBehaviour{
 			isWayPlus = false;
 			// Many coroutines reach this point in the same few frames. Only the one that saw
 			// isWayPlus still set waits 3 s and then advances the wave.
-			yield return new WaitForSeconds((float)3);
+			yield return new WaitForSeconds(3);
 			isWayPointClear1 = true;
 			way++;
 			isNextBox = true;
@@ -246,7 +246,7 @@ public class HeliInstantiate : MonoBehaviour{
 		// activated but never count toward clearing.
 		if ((!wayPoint2[0].gameObject.activeSelf) && (!wayPoint2[1].gameObject.activeSelf) && (!wayPoint2[2].gameObject.activeSelf) && (!wayPoint2[3].gameObject.activeSelf) && (isHeliInstantiate) && (isWayPlus)) {
 			isWayPlus = false;
-			yield return new WaitForSeconds((float)3);
+			yield return new WaitForSeconds(3);
 			isWayPointClear2 = true;
 			way++;
 			isNextBox = true;
@@ -269,7 +269,7 @@ public class HeliInstantiate : MonoBehaviour{
 		// Checks indices 0–7, so wayPoint3 needs at least 8 entries.
 		if ((!wayPoint3[0].gameObject.activeSelf) && (!wayPoint3[1].gameObject.activeSelf) && (!wayPoint3[2].gameObject.activeSelf) && (isHeliInstantiate) && (!wayPoint3[3].gameObject.activeSelf) && (isHeliInstantiate) && (!wayPoint3[4].gameObject.activeSelf) && (isHeliInstantiate) && (!wayPoint3[5].gameObject.activeSelf) && (isHeliInstantiate) && (!wayPoint3[6].gameObject.activeSelf) && (isHeliInstantiate) && (!wayPoint3[7].gameObject.activeSelf) && (isHeliInstantiate) && (isWayPlus)) {
 			isWayPlus = false;
-			yield return new WaitForSeconds((float)3);
+			yield return new WaitForSeconds(3);
 			isWayPointClear3 = true;
 			way++;
 			isNextBox = true;
@@ -294,7 +294,7 @@ public class HeliInstantiate : MonoBehaviour{
 		// not increased.
 		if ((!wayPoint4[0].gameObject.activeSelf) && (!wayPoint4[1].gameObject.activeSelf) && (!wayPoint4[2].gameObject.activeSelf) && (!wayPoint4[3].gameObject.activeSelf) && (!wayPoint4[4].gameObject.activeSelf) && (!wayPoint4[5].gameObject.activeSelf) && (!wayPoint4[6].gameObject.activeSelf) && (!wayPoint4[7].gameObject.activeSelf) && (!wayPoint4[8].gameObject.activeSelf) && (!wayPoint4[9].gameObject.activeSelf) && (!wayPoint4[10].gameObject.activeSelf) && (isHeliInstantiate) && (isWayPlus)) {
 			isWayPlus = false;
-			yield return new WaitForSeconds((float)3);
+			yield return new WaitForSeconds(3);
 			isWayPointClear4 = true;
 			isNextBox = false;
 		}
@@ -375,7 +375,7 @@ i++;}
 		// Each one clears isHeliStop when its own wait ends.
 		if ((wayPoint1[0].gameObject.transform.position == HeliSpawn[randomNumber].transform.position) && isHeliStop) {
 			isRotateTowardsPlayer = true;
-			yield return new WaitForSeconds((float)3);
+			yield return new WaitForSeconds(3);
 			isHeliStop = false;
 		}
 	}
@@ -409,7 +409,7 @@ i++;}
 		}
 		if (((wayPoint2[0].gameObject.transform.position == HeliSpawn[randomNumber].transform.position) && (wayPoint2[1].gameObject.transform.position == HeliSpawn[(randomNumber + 1)].transform.position)) && isHeliStop) {
 			isRotateTowardsPlayer = true;
-			yield return new WaitForSeconds((float)5);
+			yield return new WaitForSeconds(5);
 			isHeliStop = false;
 		}
 	}
@@ -454,7 +454,7 @@ i++;}
 		}
 		if (((((wayPoint3[0].gameObject.transform.position == HeliSpawn[randomNumber].transform.position) && (wayPoint3[1].gameObject.transform.position == HeliSpawn[(randomNumber + 1)].transform.position)) && (wayPoint3[2].gameObject.transform.position == HeliSpawn[(randomNumber + 2)].transform.position)) && isHeliStop)) {
 			isRotateTowardsPlayer = true;
-			yield return new WaitForSeconds((float)5);
+			yield return new WaitForSeconds(5);
 			isHeliStop = false;
 		}
 	}
@@ -500,7 +500,7 @@ i++;}
 		}
 		if (((((((wayPoint4[0].gameObject.transform.position == HeliSpawn[randomNumber].transform.position) && (wayPoint4[1].gameObject.transform.position == HeliSpawn[(randomNumber + 1)].transform.position)) && (wayPoint4[2].gameObject.transform.position == HeliSpawn[(randomNumber + 2)].transform.position)) && (wayPoint4[3].gameObject.transform.position == HeliSpawn[(randomNumber + 3)].transform.position)) && (wayPoint4[4].gameObject.transform.position == HeliSpawn[(randomNumber + 4)].transform.position)) && isHeliStop)) {
 			isRotateTowardsPlayer = true;
-			yield return new WaitForSeconds((float)5);
+			yield return new WaitForSeconds(5);
 			isHeliStop = false;
 		}
 	}

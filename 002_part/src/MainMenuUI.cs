@@ -96,7 +96,7 @@ public class MainMenuUI : MonoBehaviour
 		mainDialogY = (Screen.height) - (mainDialogheight);
 		
 		mainButtonWidth= (int)(mainDialogWidth/2.5f);
-		mainButtonHeight = (int)(mainButtonWidth/2);
+		mainButtonHeight = mainButtonWidth/2;
 		mainButtonX = (int)(mainDialogX + (mainDialogWidth/2) - (mainButtonWidth/1.7f));
 		mainButtonY = mainDialogY + mainButtonHeight/2;
 		
@@ -105,8 +105,8 @@ public class MainMenuUI : MonoBehaviour
 		helpImageX = (int)(Screen.width/2 - helpImageWidth/1.7f);
 		helpImageY = (int)(Screen.height/2 - helpImageHeight/1.8f);
 		
-		startButtonWidth = (int)(helpImageWidth/4);
-		startButtonHeight = (int)(helpImageHeight/7);
+		startButtonWidth = helpImageWidth/4;
+		startButtonHeight = helpImageHeight/7;
 		startButtonX = helpImageX + helpImageWidth/2 - startButtonWidth/2;
 		startButtonY = (int)(helpImageY + helpImageHeight - startButtonHeight*1.2f);
 		
@@ -145,8 +145,8 @@ void OnGUI()
 			Rect rectOnGUIl=new Rect(mainDialogX,mainDialogY,mainDialogWidth,mainDialogheight);
 			
 			GUI.DrawTexture(new Rect(0, 0,Screen.width, Screen.height), mainMenuBG);
-			GUI.DrawTexture(new Rect((float)mainDialogX,(float) mainDialogY,
-					(float)mainDialogWidth,(float) mainDialogheight), mainMenuBtnBG);
+			GUI.DrawTexture(new Rect(mainDialogX, mainDialogY,
+					mainDialogWidth, mainDialogheight), mainMenuBtnBG);
 			// A missing key or any value other than "True" takes the else branch. Each button
 			// shows the state that a click switches to.
 			string toy=PlayerPrefs.GetString("MusicOn");

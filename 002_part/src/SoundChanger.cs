@@ -84,7 +84,7 @@ public class SoundChanger : MonoBehaviour
 			// This plays only when switching music back on; while music is off the listener is
 			// paused, and a one-shot started in this frame may be heard once the next Update
 			// unpauses it.
-			audio.PlayOneShot(buttonClick, (float)2);
+			audio.PlayOneShot(buttonClick, 2);
 			PlayerPrefs.SetString("MusicOn", "True");
 			PlayerPrefs.Save();
 		}
@@ -99,7 +99,7 @@ public class SoundChanger : MonoBehaviour
 		else if (GUI.Button(new Rect(SW * 0.38f, SH * 0.56f, SW * 0.25f, SH * 0.13f), "SoundOff"))
 		{
 			// The click plays only when turning sound on, never when turning it off.
-			audio.PlayOneShot(buttonClick, (float)2);
+			audio.PlayOneShot(buttonClick, 2);
 			PlayerPrefs.SetString("SoundOn", "True");
 			PlayerPrefs.Save();
 		}

@@ -12,10 +12,10 @@ public class SplashScreen : MonoBehaviour
 
 	public virtual void OnGUI()
 	{
-		GUI.DrawTexture(new Rect((float)0, (float)0, (float)Screen.width, (float)Screen.height), splashTexture);
+		GUI.DrawTexture(new Rect(0, 0, Screen.width, Screen.height), splashTexture);
 		// OnGUI runs several times per frame, so Invoke is queued repeatedly; the first call after
 		// three seconds loads scene index 1.
-		Invoke("LoadMenueScene", (float)3);
+		Invoke("LoadMenueScene", 3);
 	}
 
 	public virtual void LoadMenueScene()

@@ -33,7 +33,7 @@ public class ZombiesAI_laying : MonoBehaviour {
 	private float alpha;				//decreses with time to give fading kind of effect of blood texture
 	
 	//For PlayerHealth
-	private float damage = (float).5; 
+	private float damage = .5f; 
 	
 	
 	/// <summary>
@@ -239,11 +239,11 @@ public class ZombiesAI_laying : MonoBehaviour {
 		capsuleCollider.direction = 1;
 		Vector3 center = capsuleCollider.center;
 		center.x = 0; 
-		center.y = (float)1.39; 
-		center.z = (float)0.14;
+		center.y = 1.39f; 
+		center.z = 0.14f;
 		capsuleCollider.center = center;
-		capsuleCollider.radius = (float)0.52;
-		capsuleCollider.height = (float)3.05;
+		capsuleCollider.radius = 0.52f;
+		capsuleCollider.height = 3.05f;
 	}
 	
 	
@@ -255,11 +255,11 @@ public class ZombiesAI_laying : MonoBehaviour {
 		// pose.
 		capsuleCollider.direction = 2;
 		Vector3 center = capsuleCollider.center;
-		center.x = (float)0.23; 
-		center.y = (float)0.52; 
-		center.z = (float)0.08;
+		center.x = 0.23f; 
+		center.y = 0.52f; 
+		center.z = 0.08f;
 		capsuleCollider.center = center;
-		capsuleCollider.radius = (float)0.52;
-		capsuleCollider.height = (float)3.05;
+		capsuleCollider.radius = 0.52f;
+		capsuleCollider.height = 3.05f;
 	}
 }

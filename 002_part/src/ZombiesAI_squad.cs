@@ -33,7 +33,7 @@ public class ZombiesAI_squad : MonoBehaviour {
 	private float alpha;				//decreses with time to give fading kind of effect of blood texture
 	
 	//For PlayerHealth
-	private float damage = (float).5; 
+	private float damage = .5f; 
 	
 	
 	/// <summary>
@@ -225,11 +225,11 @@ public class ZombiesAI_squad : MonoBehaviour {
 		capsuleCollider.direction = 1;
 		Vector3 center = capsuleCollider.center;
 		center.x = 0; 
-		center.y = (float)1.55; 
-		center.z = (float)0.14;
+		center.y = 1.55f; 
+		center.z = 0.14f;
 		capsuleCollider.center = center;
-		capsuleCollider.radius = (float)0.52;
-		capsuleCollider.height = (float)3.05;
+		capsuleCollider.radius = 0.52f;
+		capsuleCollider.height = 3.05f;
 	}
 	
 	
@@ -242,10 +242,10 @@ public class ZombiesAI_squad : MonoBehaviour {
 		capsuleCollider.direction = 1;
 		Vector3 center = capsuleCollider.center;
 		center.x = 0; 
-		center.y = (float)1.03; 
-		center.z = (float)0.14;
+		center.y = 1.03f; 
+		center.z = 0.14f;
 		capsuleCollider.center = center;
-		capsuleCollider.radius = (float)0.42;
-		capsuleCollider.height = (float)2.04;
+		capsuleCollider.radius = 0.42f;
+		capsuleCollider.height = 2.04f;
 	}
 }
