@@ -415,9 +415,9 @@ public class GameControllerScript : MonoBehaviour {
     /// saves and shows 180.
     /// </summary>
     public virtual void  GetPreferencesData (){
-		int xpDataa =PlayerPrefs.GetInt("XPPoint");
-		int totleXPPoint=xpDataa+xpPoint;
-		PlayerPrefs.SetInt("XPPoint",totleXPPoint);
+		int storedXPPoint =PlayerPrefs.GetInt("XPPoint");
+		int totalXPPoint=storedXPPoint+xpPoint;
+		PlayerPrefs.SetInt("XPPoint",totalXPPoint);
 		int xpData =PlayerPrefs.GetInt("XPPoint");
         isGameOver = false;
 		xpEarn=xpData;

@@ -142,15 +142,14 @@ void OnGUI()
 	{
 		if(isMainMenu)
 		{
-			Rect rectOnGUIl=new Rect(mainDialogX,mainDialogY,mainDialogWidth,mainDialogheight);
 			
 			GUI.DrawTexture(new Rect(0, 0,Screen.width, Screen.height), mainMenuBG);
 			GUI.DrawTexture(new Rect(mainDialogX, mainDialogY,
 					mainDialogWidth, mainDialogheight), mainMenuBtnBG);
 			// A missing key or any value other than "True" takes the else branch. Each button
 			// shows the state that a click switches to.
-			string toy=PlayerPrefs.GetString("MusicOn");
-			if(toy=="True")
+			string storedValue=PlayerPrefs.GetString("MusicOn");
+			if(storedValue=="True")
 			{
 				if(GUI.Button(new Rect(Screen.width *0.82f,Screen.height*0.32f,Screen.width *0.07f,Screen.height*0.19f),musicOffText,mySkin.customStyles[0]))
 				{
@@ -167,8 +166,8 @@ void OnGUI()
 				}
 			}
 			
-			 toy=PlayerPrefs.GetString("SoundOn");
-			if(toy=="True")
+			 storedValue=PlayerPrefs.GetString("SoundOn");
+			if(storedValue=="True")
 			{
 				if(GUI.Button(new Rect(Screen.width *0.82f,Screen.height*0.54f,Screen.width *0.07f,Screen.height*0.19f),soundFxOffText,mySkin.customStyles[0]))
 				{

@@ -101,7 +101,7 @@ public class ZombiesAI_laying : MonoBehaviour {
 					// MovePosition with a fully frozen rigidbody still moves it, because
 					// constraints limit physics forces and not kinematic moves. At localSpeed 5
 					// and 60 fps the step is about 0.083 units a frame.
-					rigidbody.MovePosition(new Vector3(rigidbody.position.x, rigidbody.position.y, rigidbody.position.z) + forward * Time.deltaTime);
+					rigidbody.MovePosition(rigidbody.position + forward * Time.deltaTime);
 			
 					model.animation.Play(moveAnim.name);
 			

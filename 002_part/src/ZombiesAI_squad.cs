@@ -93,7 +93,7 @@ public class ZombiesAI_squad : MonoBehaviour {
 					Vector3 forward = _me.TransformDirection(0,0,localSpeed);
 					// Moves the rigidbody kinematically even with all constraints frozen. For
 					// example, speed 5 at 60 fps gives about 0.083 units a frame.
-					rigidbody.MovePosition(new Vector3(rigidbody.position.x, rigidbody.position.y, rigidbody.position.z) + forward * Time.deltaTime);
+					rigidbody.MovePosition(rigidbody.position + forward * Time.deltaTime);
 			
 					model.animation.Play(moveAnim.name);
 			
